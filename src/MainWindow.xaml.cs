@@ -59,7 +59,7 @@ namespace VeldeDex
                 Random rand = new Random();
 
 
-                string[] lines = File.ReadAllLines("launcherfiles\\tipstr.txt");
+                string[] lines = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + "launcherfiles\\tipstr.txt");
                 int randomLineNumber = rand.Next(0, lines.Length); // 0 ile satır sayısı arasında rastgele bir sayı seç
                 string randomLine = lines[randomLineNumber]; // Seçilen satırı al
 
@@ -76,7 +76,7 @@ namespace VeldeDex
                     dosyaYolu = "launcherfiles\\tipstr.txt";
                 }
 
-                string[] lines2 = File.ReadAllLines(dosyaYolu);
+                string[] lines2 = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + dosyaYolu);
                 // On an empty tip file Next(0, 0) returns 0 and the indexing below throws. The
                 // catch then reports it in a message box.
                 int randomLine2Number = rand.Next(0, lines2.Length); // 0 ile satır sayısı arasında rastgele bir sayı seç
@@ -133,11 +133,19 @@ namespace VeldeDex
             Storyboard carpmabüyütme = (Storyboard)this.FindResource("limon");
 
             // Belirtilen dosyanın tam yolu
-            string filePath = "briralor\\AoC2.exe";
+            string filePath = AppDomain.CurrentDomain.BaseDirectory + "briralor\\AoC2.exe";
             // Yeni işlemi başlat
             ProcessStartInfo startInfo = new ProcessStartInfo(filePath);
-            // If the start throws, the timer and the mute below do not run.
-            Process.Start(startInfo);
+            // If the start fails, the error is shown and the timer and the mute below do not run.
+            try
+            {
+                Process.Start(startInfo);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Oyun başlatılırken bir hata oluştu: " + ex.Message);
+                return;
+            }
 
             // Stopwatch.Start does nothing on a running watch, so repeated clicks keep one span.
             // The span runs from the first Play click until the launcher closes, whatever the game
@@ -148,9 +156,7 @@ namespace VeldeDex
         // Load accumulated time from file
         private void LoadAccumulatedTime()
         {
-            // This relative path resolves against the current directory, not the executable's
-            // folder.
-            string filePath = "launcherfiles/game_time.txt";
+            string filePath = AppDomain.CurrentDomain.BaseDirectory + "launcherfiles/game_time.txt";
             if (File.Exists(filePath))
             {
                 string timeString = File.ReadAllText(filePath);
@@ -191,7 +197,7 @@ namespace VeldeDex
             // Hours come from TotalHours so whole days fold into the hour field. For example 1 day
             // 3 h 5 min 9.8 s is written as "27:05:09", and the fraction of a second is dropped.
             string timeString = string.Format("{0:00}:{1:00}:{2:00}", (int)accumulatedTime.TotalHours, accumulatedTime.Minutes, accumulatedTime.Seconds);
-            string filePath = "launcherfiles/game_time.txt";
+            string filePath = AppDomain.CurrentDomain.BaseDirectory + "launcherfiles/game_time.txt";
             File.WriteAllText(filePath, timeString);
         }
 
@@ -370,7 +376,7 @@ namespace VeldeDex
                 Random rand = new Random();
 
 
-                string[] lines = File.ReadAllLines("launcherfiles\\tipstr.txt");
+                string[] lines = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + "launcherfiles\\tipstr.txt");
                 int randomLineNumber = rand.Next(0, lines.Length); // 0 ile satır sayısı arasında rastgele bir sayı seç
                 string randomLine = lines[randomLineNumber]; // Seçilen satırı al
 
@@ -379,13 +385,13 @@ namespace VeldeDex
                 {
 
                     string dosyaYolu = "launcherfiles\\tips.txt";
-                    lines2 = File.ReadAllLines(dosyaYolu);
+                    lines2 = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + dosyaYolu);
 
                 }
                 else
                 {
                     string dosyaYolu = "launcherfiles\\tipstr.txt";
-                    lines2 = File.ReadAllLines(dosyaYolu);
+                    lines2 = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + dosyaYolu);
                 }
 
 
