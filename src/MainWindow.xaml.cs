@@ -26,6 +26,9 @@ namespace VeldeDex
         public MainWindow()
         {
             InitializeComponent();
+            // The launcher's files and the game are found by relative paths, so they resolve
+            // against the launcher's folder whatever folder it was started from.
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             gameTimer = new Stopwatch();
             LoadAccumulatedTime();
             Storyboard carpmabüyütme = (Storyboard)this.FindResource("limon");
@@ -59,7 +62,7 @@ namespace VeldeDex
                 Random rand = new Random();
 
 
-                string[] lines = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + "launcherfiles\\tipstr.txt");
+                string[] lines = File.ReadAllLines("launcherfiles\\tipstr.txt");
                 int randomLineNumber = rand.Next(0, lines.Length); // 0 ile satır sayısı arasında rastgele bir sayı seç
                 string randomLine = lines[randomLineNumber]; // Seçilen satırı al
 
@@ -76,7 +79,7 @@ namespace VeldeDex
                     dosyaYolu = "launcherfiles\\tipstr.txt";
                 }
 
-                string[] lines2 = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + dosyaYolu);
+                string[] lines2 = File.ReadAllLines(dosyaYolu);
                 // On an empty tip file Next(0, 0) returns 0 and the indexing below throws. The
                 // catch then reports it in a message box.
                 int randomLine2Number = rand.Next(0, lines2.Length); // 0 ile satır sayısı arasında rastgele bir sayı seç
@@ -133,7 +136,7 @@ namespace VeldeDex
             Storyboard carpmabüyütme = (Storyboard)this.FindResource("limon");
 
             // Belirtilen dosyanın tam yolu
-            string filePath = AppDomain.CurrentDomain.BaseDirectory + "briralor\\AoC2.exe";
+            string filePath = "briralor\\AoC2.exe";
             // Yeni işlemi başlat
             ProcessStartInfo startInfo = new ProcessStartInfo(filePath);
             // If the start fails, the error is shown and the timer and the mute below do not run.
@@ -156,7 +159,7 @@ namespace VeldeDex
         // Load accumulated time from file
         private void LoadAccumulatedTime()
         {
-            string filePath = AppDomain.CurrentDomain.BaseDirectory + "launcherfiles/game_time.txt";
+            string filePath = "launcherfiles/game_time.txt";
             if (File.Exists(filePath))
             {
                 string timeString = File.ReadAllText(filePath);
@@ -197,7 +200,7 @@ namespace VeldeDex
             // Hours come from TotalHours so whole days fold into the hour field. For example 1 day
             // 3 h 5 min 9.8 s is written as "27:05:09", and the fraction of a second is dropped.
             string timeString = string.Format("{0:00}:{1:00}:{2:00}", (int)accumulatedTime.TotalHours, accumulatedTime.Minutes, accumulatedTime.Seconds);
-            string filePath = AppDomain.CurrentDomain.BaseDirectory + "launcherfiles/game_time.txt";
+            string filePath = "launcherfiles/game_time.txt";
             File.WriteAllText(filePath, timeString);
         }
 
@@ -376,7 +379,7 @@ namespace VeldeDex
                 Random rand = new Random();
 
 
-                string[] lines = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + "launcherfiles\\tipstr.txt");
+                string[] lines = File.ReadAllLines("launcherfiles\\tipstr.txt");
                 int randomLineNumber = rand.Next(0, lines.Length); // 0 ile satır sayısı arasında rastgele bir sayı seç
                 string randomLine = lines[randomLineNumber]; // Seçilen satırı al
 
@@ -385,13 +388,13 @@ namespace VeldeDex
                 {
 
                     string dosyaYolu = "launcherfiles\\tips.txt";
-                    lines2 = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + dosyaYolu);
+                    lines2 = File.ReadAllLines(dosyaYolu);
 
                 }
                 else
                 {
                     string dosyaYolu = "launcherfiles\\tipstr.txt";
-                    lines2 = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + dosyaYolu);
+                    lines2 = File.ReadAllLines(dosyaYolu);
                 }
 
 
