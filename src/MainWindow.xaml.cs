@@ -54,7 +54,6 @@ namespace VeldeDex
 
             // Dosya yolunu belirtin
             string dosyaYolu = "launcherfiles\\tips.txt";
-            string filePath = AppDomain.CurrentDomain.BaseDirectory + dosyaYolu;
 
             // Dosyayı okuma işlemi
             try
@@ -132,8 +131,6 @@ namespace VeldeDex
         }
         private void playbutton_Click(object sender, RoutedEventArgs e)
         {
-
-            Storyboard carpmabüyütme = (Storyboard)this.FindResource("limon");
 
             // Belirtilen dosyanın tam yolu
             string filePath = "briralor\\AoC2.exe";
