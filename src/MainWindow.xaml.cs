@@ -34,16 +34,16 @@ namespace VeldeDex
             Storyboard carpmabüyütme = (Storyboard)this.FindResource("limon");
             carpmabüyütme.Begin();
 
-            // 1. Adım: 100 arasında rastgele sayı üret
+            // 100 arasında rastgele sayı üret
             Random random = new Random();
             // Next(100) returns 0 to 99, so 99 of the 100 values pick the first file and only 99
             // picks the second.
             int randomNumber = random.Next(100);
 
-            // 2. Adım: Sayı 99'dan küçükse dosya1, değilse dosya2'yi çal
+            // Sayı 99'dan küçükse dosya1, değilse dosya2'yi çal
             string musicFile = randomNumber < 99 ? "launchersounds\\launchermusic.wav" : "launchersounds\\thismusicis99percentpure.wav";
 
-            // 3. Adım: MediaPlayer'ı kullanarak seçilen dosyayı çal
+            // MediaPlayer'ı kullanarak seçilen dosyayı çal
             player = new MediaPlayer();
             player.Open(new Uri(musicFile, UriKind.Relative));
             player.Volume = 1; // Ses seviyesi, 0 ile 1 arasında olmalı
